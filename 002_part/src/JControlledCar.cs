@@ -85,7 +85,7 @@ public class JControlledCar : JCar {
 		void Start () {
 				print ("janedoe INGAME_page"+levelfail);
 				StartBase ();
-			BribeviaAdsManager.Instance.ShowAd(BribeviaAdsManager.GameState.play);
+			BribeviaAdsManager.Instance.ShowAd(GameState.GAME_PLAY);
 			}
 
 		void removehelp() {
@@ -282,7 +282,7 @@ public class JControlledCar : JCar {
         isreverse = changetexture.swipegear;
         ispark = changetexture.park;
 			
-		timeseconds = -newsmoothfollow.roundedRestSeconds;
+		timeseconds = -smooth.roundedRestSeconds;
 		float move=0;
 		float steer=0;
 
@@ -548,7 +548,7 @@ public class JControlledCar : JCar {
 			// through the Loading scene.
 			selectlevel.goodscount = selectlevel.maxgoods[selectlevel.kkcurrentlevel-1];
 			selectlevel.kkmaxtime=selectlevel.kkmaxtimearr[selectlevel.kkcurrentlevel-1];
-			Loading.levelName="LEVEL"+currentlevel;
+			xmlSceneLoading.levelName="LEVEL"+currentlevel;
 			ispaused = false;
 			Time.timeScale = 1.0f;
 			Application.LoadLevel("Loading");

@@ -92,9 +92,9 @@ public class Onbtnclick : MonoBehaviour {
 			selectlevel.kkmaxtime = selectlevel.kkmaxtimearr[nextlevel-1];
 			// The scene name is built as "LEVEL" plus the number, so level 4 loads "LEVEL4"
 			// through the TruckSelection scene.
-			Loading.levelName = "LEVEL" + (nextlevel);
+			xmlSceneLoading.levelName = "LEVEL" + (nextlevel);
 			selectlevel.kkcurrentlevel = nextlevel;
-			selectlevel.kklevelname = Loading.levelName;
+			selectlevel.kklevelname = xmlSceneLoading.levelName;
 			Application.LoadLevel("TruckSelection");
 
 			break;
@@ -107,7 +107,7 @@ public class Onbtnclick : MonoBehaviour {
 			selectlevel.goodscount =  selectlevel.maxgoods[selectlevel.kkcurrentlevel-1];
 			print (selectlevel.goodscount+ "==again goods loaded in truck=level is="+selectlevel.kkcurrentlevel);
 			selectlevel.kkmaxtime = selectlevel.kkmaxtimearr[selectlevel.kkcurrentlevel-1];
-			Loading.levelName = "LEVEL" + JControlledCar.currentlevel;
+			xmlSceneLoading.levelName = "LEVEL" + JControlledCar.currentlevel;
 			Application.LoadLevel ("Loading");
 			break;
 

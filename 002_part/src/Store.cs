@@ -120,7 +120,7 @@ public class Store:MonoBehaviour
 	}
 
     private void callingadd() {
-        BribeviaAdsManager.Instance.ShowAd(GameState.Store);
+        BribeviaAdsManager.Instance.ShowAd(GameState.STORE_PAGE);
     }
 	
 	

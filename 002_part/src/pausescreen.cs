@@ -72,7 +72,7 @@ public class pausescreen : MonoBehaviour
 		   // timeScale and AudioListener.volume are global and survive the scene load, so they are
 		   // set here or the reloaded level would start frozen.
 		   Time.timeScale = 1;
-		   if (!mute.mute1) 
+		   if (PlayerPrefs.GetString("muteon") != "true") 
 				{
 					AudioListener.volume = 1;
 				}
@@ -89,7 +89,7 @@ public class pausescreen : MonoBehaviour
            JControlledCar.gamepause=false;
 		   Time.timeScale = 1;
 		   gameObject.SetActive(false);
-		   if (!mute.mute1) 
+		   if (PlayerPrefs.GetString("muteon") != "true") 
 			{
 				AudioListener.volume = 1;
 			}
@@ -111,7 +111,7 @@ public class pausescreen : MonoBehaviour
 		{
 		    Time.timeScale=1;
 			Application.LoadLevel("Menu");	
-			if (!mute.mute1) 
+			if (PlayerPrefs.GetString("muteon") != "true") 
 			{
 				AudioListener.volume = 1;
 			}
