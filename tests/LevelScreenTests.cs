@@ -39,4 +39,76 @@ public class LevelScreenTests : GameTest
 		Assert.Equal("menu", Scene);
 		Assert.Equal(1, Time.timeScale);
 	}
+
+	[Fact]
+	public void NextGoesThroughTheTruckRowAndLoadingToTheNextLevel()
+	{
+		Level(1);
+		Run("hit Destination", "tap nextbtn");
+		Assert.Equal("TruckSelection", Scene);
+		Assert.Equal(selectlevel.maxgoods[1], selectlevel.goodscount);
+		Run("tap truck1");
+		Assert.Equal("Loading", Scene);
+		Run("wait 0.05");
+		Assert.Equal("LEVEL2", Scene);
+		Assert.Equal(2, JControlledCar.currentlevel);
+	}
+
+	[Fact]
+	public void AStonehitterDropsItsStone()
+	{
+		Level(3);
+		Assert.False(Obj("fallingston1").activeSelf);
+		Run("hit stonehitter1");
+		Assert.True(Obj("fallingston1").activeSelf);
+		Assert.False(Obj("fallingston").activeSelf);
+		Assert.Null(Obj("stonehitter1"));
+	}
+
+	[Fact]
+	public void TheFirstPauseFreezesTimeAndHidesThePedals()
+	{
+		Level(1);
+		Click("pause");
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(0, AudioListener.volume);
+		Assert.False(Obj("NewPlayareabtns").activeSelf);
+		Assert.True(Obj("pausescreen").activeSelf);
+		float frozen = Time.time;
+		Run("wait 0.5");
+		Assert.Equal(frozen, Time.time);
+	}
+
+	[Fact]
+	public void ResumingRestoresTheVolumeUnlessTheSavedSettingIsMuted()
+	{
+		Level(1);
+		Click("pause");
+		Run("wait 0.05");
+		Click("pauseclose");
+		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal(1, Time.timeScale);
+		Assert.True(Obj("NewPlayareabtns").activeSelf);
+		Assert.False(Obj("pausescreen").activeSelf);
+
+		PlayerPrefs.SetString("muteon", "true");
+		Click("pause");
+		Run("wait 0.05");
+		Click("pauseclose");
+		Assert.Equal(0, AudioListener.volume);
+	}
+
+	[Fact]
+	public void PauseResetReloadsTheLevelWithItsGoods()
+	{
+		Level(1);
+		Run("hit goods1 platform");
+		Click("pause");
+		Run("wait 0.05");
+		Click("pausereset");
+		Run("wait 0.05");
+		Assert.Equal("LEVEL1", Scene);
+		Assert.Equal(selectlevel.maxgoods[0], selectlevel.goodscount);
+		Assert.Equal(1, Time.timeScale);
+	}
 }

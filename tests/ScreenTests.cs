@@ -77,6 +77,18 @@ public class ScreenTests : GameTest
 		Assert.False(Obj("leftsteer").activeSelf);
 	}
 
+	[Fact]
+	public void TheMuteButtonFlipsTheSavedSettingAndTheSprite()
+	{
+		Start("settingsnew");
+		Run("wait 0.05", "tap mutebtn");
+		Assert.Equal("true", PlayerPrefs.GetString("muteon"));
+		Assert.Equal("soundoff", Obj("mutebtn").GetComponent<SpriteRenderer>().sprite.name);
+		Run("tap mutebtn");
+		Assert.Equal("false", PlayerPrefs.GetString("muteon"));
+		Assert.Equal("soundon", Obj("mutebtn").GetComponent<SpriteRenderer>().sprite.name);
+	}
+
 	[Theory]
 	[InlineData(10, 500)]
 	[InlineData(60, 200)]

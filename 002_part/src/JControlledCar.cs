@@ -146,6 +146,7 @@ public class JControlledCar : JCar {
             pausebg.pixelInset = new Rect(Screen.width / 4.5f, Screen.width / 6.25f, Screen.width / guiControl.ydashval, Screen.width / guiControl.zval);
             pausebg.transform.position = _pauseposkk;
             pausebg.gameObject.SetActive(false);
+            pausescreen.newplayerbtns = GameObject.Find("NewPlayareabtns");
             ispark = false;
             disableLoadDrag = false;
             levelname = Application.loadedLevelName;
@@ -173,6 +174,15 @@ public class JControlledCar : JCar {
         }
 
         blast = GameObject.Find("Blast Prefab");
+        // Only some levels hold falling stones.
+        fallingston = GameObject.Find("fallingston");
+        fallingston1 = GameObject.Find("fallingston1");
+        fallingston2 = GameObject.Find("fallingston2");
+        foreach (GameObject ston in new GameObject[] { fallingston, fallingston1, fallingston2 })
+        {
+            if (ston)
+                ston.SetActive(false);
+        }
 		
 			// A larger kksteerspeed gives less steering for the same wheel angle: a full angle of
 			// 100 steers about 0.67 on truck1 but 1.0 on truck5. Unknown names fall back to the

@@ -43,6 +43,10 @@ public class Onbtnclick : MonoBehaviour {
 			Steersetting.mee.ChangeTheDamnSprite();
 		    break;
 
+		case "mutebtn":
+			mute_sprite.mee.ChangeTheDamnSprite();
+			break;
+
 
 
 		case "campos":

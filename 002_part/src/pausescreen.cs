@@ -40,9 +40,7 @@ public class pausescreen : MonoBehaviour
 		guiControl.buttoncalculations(closeBtn.gameObject.guiTexture.pixelInset.width, closeBtn.gameObject.guiTexture.pixelInset.height, 1280f, 480f);					  
 		closeBtn.pixelInset = new Rect(Screen.width/1.36f,Screen.width/2.3f,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 		
-		// GameObject.Find skips inactive objects, so NewPlayareabtns must be active at Start or
-		// the close button later hits null.
-		newplayerbtns= GameObject.Find("NewPlayareabtns");
+		// newplayerbtns is cached by JControlledCar.Awake, before the pause hides it.
 	}
  
     // Update is called once per frame

@@ -45,6 +45,10 @@ public class xmlSceneLoading : MonoBehaviour
 		min=min+1;
 		}
 		print ("min"+min);
+		if (val >= 1)
+		{
+			Application.LoadLevel(levelName);
+		}
 	}
 	
 	/// <summary>
