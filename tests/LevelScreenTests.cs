@@ -111,4 +111,26 @@ public class LevelScreenTests : GameTest
 		Assert.Equal(selectlevel.maxgoods[0], selectlevel.goodscount);
 		Assert.Equal(1, Time.timeScale);
 	}
+
+	[Fact]
+	public void APathSegmentReachingTheTriggerReturnsToItsOwnStart()
+	{
+		Level(1);
+		Obj("final_path1").transform.position = new Vector3(0, 0, 199);
+		Obj("final_path2").transform.position = new Vector3(0, 0, 199);
+		Run("hit pathtrigger final_path1", "hit pathtrigger final_path2");
+		Assert.Equal(100, Obj("final_path1").transform.position.z);
+		Assert.Equal(150, Obj("final_path2").transform.position.z);
+	}
+
+	[Fact]
+	public void FinishingTheLastLevelAtThirtySecondsScoresTheMiddleBand()
+	{
+		Level(10);
+		Run("wait 30.3", "hit Destination", "wait 0.05");
+		Assert.Equal(30, JControlledCar.timeseconds);
+		Assert.Equal("Gamewin", Scene);
+		Assert.Equal(" 200", Obj("lvlscoreDisp").GetComponent<TextMesh>().text);
+		Assert.Equal(" 200", Obj("BonusDisp").GetComponent<TextMesh>().text);
+	}
 }

@@ -91,7 +91,7 @@ public class ScreenTests : GameTest
 
 	[Theory]
 	[InlineData(10, 500)]
-	[InlineData(60, 200)]
+	[InlineData(120, 200)]
 	[InlineData(121, 100)]
 	public void TheWinScreenScoresTheTimeBand(float seconds, int levelScore)
 	{

@@ -101,9 +101,8 @@ public class gamewin_anim : MonoBehaviour {
 		
 		
 		// Under 30 s scores 500 plus 500 bonus, 30 to 120 s gives 200 plus 200, over 120 s gives
-		// 100 plus 100. Exactly 30 or 120 s matches no branch and keeps the previous values, 0 on
-		// a fresh screen.
-		if (_totalSecs > 30 && _totalSecs < 120) {
+		// 100 plus 100.
+		if (_totalSecs >= 30 && _totalSecs <= 120) {
 			levelscore = 200;
 			timebonus = 200;
 			

@@ -27,11 +27,11 @@ public class trigger2 : MonoBehaviour {
 		// Matching is by object name, so renaming the segments stops the loop.
 		if (col.gameObject.name == "final_path1") 
 		{
-			final_path1.transform.position =obj2OldPos;
+			final_path1.transform.position =obj1OldPos;
 		}
 		if (col.gameObject.name == "final_path2") 
 		{
-			// Both segments are sent to the position final_path2 had at start.
+			// Each segment is sent back to the position it had at start.
 			final_path2.transform.position =obj2OldPos;
 		}
 		
