@@ -35,7 +35,7 @@ public class smooth : MonoBehaviour {
 		driverot       =  JControlledCar.driverrotation;
         // Views 1 and 2 differ only in height (16 versus 32) and ease the offset toward it at half
         // a unit per second; any other value snaps to the driver's seat pose from the car.
-        switch (camviewvalue)
+        switch (JControlledCar.camview)
         {
             case 1:
                 camview1 = new Vector3(5f, 16f, 45f);
