@@ -51,7 +51,7 @@ public static class Host
 					EngineHost.SetKeyDown(rest);
 					Frame();
 					break;
-				case "hit": Hit(Active(w[1]), Active(w.Length > 2 ? w[2] : "sidecoliders")); break;
+				case "hit": Hit(Active(w[1]), Active(w.Length > 2 ? rest.Substring(w[1].Length).Trim() : "sidecoliders")); break;
 				case "rpm": wheelRpm = Num(w[1]); break;
 				case "wait":
 					for (int i = 0; i < Frames(Num(w[1])); i++) Frame();

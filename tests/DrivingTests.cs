@@ -13,8 +13,9 @@ public class DrivingTests : GameTest
 		Assert.Equal(0, Wheel("wheelFL").motorTorque);
 
 		// Reverse with the wheels turning fast: up from gear 0 through the table.
-		changetexture.swipegear = true;
-		Run("rpm 3000");
+		Run("swipe 660 200 660 60", "rpm 3000");
+		Assert.True(changetexture.swipegear);
+		Assert.True(Obj("CameraReverse").activeSelf);
 		Hold("accelerator", 10);
 		Assert.Equal(car.gearRatios.Length - 1, car.CurrentGear);
 		Assert.True(Wheel("wheelBR").motorTorque > 0);
@@ -36,6 +37,20 @@ public class DrivingTests : GameTest
 		Assert.Equal(0, Wheel("wheelBR").motorTorque);
 		Run("key t");
 		Assert.Equal(JWheelType.All, car.wheelDrive);
+	}
+
+	[Fact]
+	public void WithAutomaticOffTheKeysShiftAndTheBoxStaysPut()
+	{
+		JControlledCar car = Level(1);
+		Run("key g", "key page up", "key page up");
+		Assert.False(car.automatic);
+		Assert.Equal(3, car.CurrentGear);
+		Run("rpm 0");
+		Hold("accelerator", 3);
+		Assert.Equal(3, car.CurrentGear);
+		Run("key page down");
+		Assert.Equal(2, car.CurrentGear);
 	}
 
 	[Fact]
@@ -91,8 +106,10 @@ public class DrivingTests : GameTest
 	public void TheCameraButtonCyclesViewsOneAndThree()
 	{
 		Level(1);
-		Run("click 50 690");
+		Run("click 50 690", "wait 0.1");
 		Assert.Equal(3, JControlledCar.camview);
+		// View 3 puts the camera in the driver's seat.
+		Assert.Equal(Obj("Driverposition").transform.position, Obj("Main Camera").transform.position);
 		Run("click 50 690");
 		Assert.Equal(1, JControlledCar.camview);
 	}
@@ -103,5 +120,24 @@ public class DrivingTests : GameTest
 		Level(1);
 		Run("hit gatecolider", "wait 3");
 		Assert.Equal(330, Obj("gaterod").transform.eulerAngles.z, 1);
+	}
+
+	[Fact]
+	public void GoodsFollowTheMouseWhenDragged()
+	{
+		Level(1);
+		Vector2 from = Camera.main.WorldToScreenPoint(Obj("goods1").transform.position), to = new Vector2(900, 500);
+		Run("drag goods1 900 500");
+		Vector2 at = Camera.main.WorldToScreenPoint(Obj("goods1").transform.position);
+		// The camera follows the truck on after the drag, so the goods may lie a little off.
+		Assert.True(Vector2.Distance(at, to) < Vector2.Distance(from, to) / 10);
+	}
+
+	[Fact]
+	public void TheMapMarkerMovesWhileTheCameraIsInItsZone()
+	{
+		Level(1);
+		Run("hit maptrigger Main Camera");
+		Assert.True(Obj("maptruck").transform.position.z > 0);
 	}
 }
