@@ -99,7 +99,6 @@ namespace UnityEngine
 		GameObject owner;
 		public GameObject gameObject { get { return owner; } internal set { owner = value; name = value.name; } }
 		public Transform transform { get { return owner.transform; } }
-		public string tag { get { return owner.tag; } }
 		public GUITexture guiTexture { get { return owner.guiTexture; } }
 		public Rigidbody rigidbody { get { return owner.rigidbody; } }
 		public Renderer renderer { get { return owner.renderer; } }
