@@ -52,7 +52,6 @@ public class iTween : MonoBehaviour
 
 	void Advance(float step)
 	{
-		if (destroyed) return;
 		elapsed += step;
 		if (elapsed < delay) return;
 		if (!begun) Begin();
