@@ -40,6 +40,11 @@ public class iTween : MonoBehaviour
 		tween.args = args;
 		tween.delay = Number("delay", 0, args);
 		tween.time = Number("time", 1, args);
+		if (kind == "fadefrom")
+		{
+			tween.toValue = tween.Alpha();
+			tween.SetAlpha(Number("alpha", Number("a", 0, args), args));
+		}
 		if (tween.delay <= 0 && tween.time <= 0) tween.Advance(0);
 	}
 
@@ -69,7 +74,10 @@ public class iTween : MonoBehaviour
 		Destroy(this);
 	}
 
-	/// <summary>Start values are taken when the delay has run out; axes not given keep their value.</summary>
+	/// <summary>
+	/// Start values are taken when the delay has run out (FadeFrom's alpha is set at once, and it
+	/// fades back to the alpha the target had); axes not given keep their value.
+	/// </summary>
 	void Begin()
 	{
 		begun = true;
@@ -77,7 +85,7 @@ public class iTween : MonoBehaviour
 		to = new Vector3(Number("x", from.x, args), Number("y", from.y, args), Number("z", from.z, args));
 		float alpha = Number("alpha", Number("a", 0, args), args);
 		fromValue = kind == "value" ? Number("from", 0, args) : kind == "fadefrom" ? alpha : Alpha();
-		toValue = kind == "value" ? Number("to", 0, args) : kind == "fadefrom" ? Alpha() : alpha;
+		toValue = kind == "value" ? Number("to", 0, args) : kind == "fadefrom" ? toValue : alpha;
 	}
 
 	GameObject Target(string key) { return args[key] as GameObject ?? gameObject; }
