@@ -2,12 +2,14 @@
 // commands from standard input, one a line, runs the frames they need and prints the scene after
 // each. The game's own log lines are printed as they come.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 
 public static class Host
 {
 	static float? wheelRpm;
+	static readonly List<UnityEngine.Touch> held = new List<UnityEngine.Touch>();
 
 	public static void Main(string[] args)
 	{
@@ -21,13 +23,15 @@ public static class Host
 		}
 	}
 
-	/// <summary>A fresh run: saved prefs and time start anew, and the scene is loaded.</summary>
+	/// <summary>A fresh run: saved prefs and time start anew, the scene is loaded and runs its first frame (its Starts).</summary>
 	public static void Start(string scene)
 	{
 		Scenes.Register();
 		EngineHost.Reset();
 		wheelRpm = null;
+		held.Clear();
 		EngineHost.LoadScene(scene);
+		Frame();
 	}
 
 	/// <summary>Runs one command.</summary>
@@ -46,6 +50,11 @@ public static class Host
 					break;
 				case "touch": Touch(new Vector2(Num(w[1]), Num(w[2])), new Vector2(Num(w[1]), Num(w[2])), Num(w[3])); break;
 				case "swipe": Touch(new Vector2(Num(w[1]), Num(w[2])), new Vector2(Num(w[3]), Num(w[4])), 0.3f); break;
+				case "hold":
+					held.Add(new UnityEngine.Touch { fingerId = 2 + held.Count, position = new Vector2(Num(w[1]), Num(w[2])), phase = TouchPhase.Began });
+					Frame();
+					break;
+				case "lift": Lift(); break;
 				case "drag": Drag(Active(w[1]), new Vector3(Num(w[2]), Num(w[3]), 0)); break;
 				case "key":
 					EngineHost.SetKeyDown(rest);
@@ -59,6 +68,7 @@ public static class Host
 				case "show": Show(rest); break;
 				case "prefs":
 					foreach (var pref in EngineHost.Prefs) Console.WriteLine(pref.Key + " = " + pref.Value);
+					Console.WriteLine(string.Format(CultureInfo.InvariantCulture, "volume {0}, time scale {1}", AudioListener.volume, Time.timeScale));
 					break;
 				default: Console.WriteLine("unknown command: " + w[0]); break;
 			}
@@ -80,13 +90,38 @@ public static class Host
 		return go;
 	}
 
-	/// <summary>One frame, with the wheels reporting the rpm set last.</summary>
+	/// <summary>One frame, with the wheels reporting the rpm set last and the held fingers beside this frame's own.</summary>
 	public static void Frame()
 	{
 		if (wheelRpm.HasValue)
 			foreach (GameObject go in EngineHost.Objects)
 				if (go.GetComponent<WheelCollider>() != null) go.GetComponent<WheelCollider>().rpm = wheelRpm.Value;
+		if (held.Count > 0)
+		{
+			List<UnityEngine.Touch> touches = new List<UnityEngine.Touch>(Input.touches);
+			touches.AddRange(held);
+			EngineHost.SetTouches(touches.ToArray());
+		}
 		EngineHost.Frame();
+		HeldPhase(TouchPhase.Stationary);
+	}
+
+	static void HeldPhase(TouchPhase phase)
+	{
+		for (int i = 0; i < held.Count; i++)
+		{
+			UnityEngine.Touch touch = held[i];
+			touch.phase = phase;
+			held[i] = touch;
+		}
+	}
+
+	/// <summary>Every held finger is lifted: one frame reports them ended.</summary>
+	static void Lift()
+	{
+		HeldPhase(TouchPhase.Ended);
+		Frame();
+		held.Clear();
 	}
 
 	/// <summary>Where the object stands on the screen: a GUITexture's rect centre, else through the main camera.</summary>
@@ -170,13 +205,18 @@ public static class Host
 	{
 		GameObject go = EngineHost.FindAny(name);
 		if (go == null) { Console.WriteLine("no object " + name); return; }
-		string s = name + ": active " + go.activeInHierarchy + ", position " + go.transform.position + ", scale " + go.transform.localScale;
+		string s = name + ": active " + go.activeInHierarchy + ", position " + go.transform.position + ", scale " + go.transform.localScale + ", rotation " + go.transform.eulerAngles;
 		TextMesh text = go.GetComponent<TextMesh>();
 		if (text != null) s += ", text \"" + text.text + "\"";
 		SpriteRenderer sprite = go.GetComponent<SpriteRenderer>();
 		if (sprite != null) s += ", sprite " + sprite.sprite;
 		if (go.guiTexture) s += ", pixelInset " + go.guiTexture.pixelInset + ", alpha " + go.guiTexture.color.a.ToString("0.00", CultureInfo.InvariantCulture);
 		else if (go.renderer) s += ", alpha " + go.renderer.material.color.a.ToString("0.00", CultureInfo.InvariantCulture);
+		if (go.renderer) s += ", texture offset " + go.renderer.material.mainTextureOffset;
+		WheelCollider wheel = go.GetComponent<WheelCollider>();
+		if (wheel != null) s += string.Format(CultureInfo.InvariantCulture, ", motor torque {0:0.0}, brake torque {1:0.0}, steer angle {2:0.0}", wheel.motorTorque, wheel.brakeTorque, wheel.steerAngle);
+		JControlledCar car = go.GetComponent<JControlledCar>();
+		if (car != null) s += ", gear " + car.CurrentGear;
 		Console.WriteLine(s);
 	}
 }
