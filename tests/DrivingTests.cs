@@ -12,6 +12,10 @@ public class DrivingTests : GameTest
 		Assert.True(Wheel("wheelBL").motorTorque < 0);
 		Assert.Equal(0, Wheel("wheelFL").motorTorque);
 
+		// A plain touch on the shifter is no swipe.
+		Run("touch 660 140 0.1");
+		Assert.False(changetexture.swipegear);
+
 		// Reverse with the wheels turning fast: up from gear 0 through the table.
 		Run("swipe 660 200 660 60", "rpm 3000");
 		Assert.True(changetexture.swipegear);

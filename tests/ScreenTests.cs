@@ -63,6 +63,12 @@ public class ScreenTests : GameTest
 		// The next button: x 1280/1.15, y 720/1.85 from the top, 85 pixels square.
 		Run("click 1150 290", "wait 0.6");
 		Assert.Equal(-30, Obj("Bikes").transform.position.x, 3);
+
+		// The scene's arrows: nxt at 928 288 and prev at 352 288 on the screen.
+		Run("click 928 288", "wait 0.6");
+		Assert.Equal(-60, Obj("Bikes").transform.position.x, 3);
+		Run("click 352 288", "wait 0.6");
+		Assert.Equal(-30, Obj("Bikes").transform.position.x, 3);
 	}
 
 	[Fact]

@@ -276,7 +276,6 @@ public class SelectCar : MonoBehaviour
                 if (this.hit.transform.name == "nxt" && clickCount < 7)
                 {
                     clickCount++;
-                    clickCount = 1;
                     iTween.MoveTo(this.Bikes, iTween.Hash(new object[]
                     {
                         "x",
@@ -303,7 +302,7 @@ public class SelectCar : MonoBehaviour
                         iTween.MoveTo(this.Bikes, iTween.Hash(new object[]
                         {
                             "x",
-                            this.Bikes.transform.position.x - (float)this.increase,
+                            this.Bikes.transform.position.x + (float)this.increase,
                             "time",
                             0.1
                         }));

@@ -79,7 +79,8 @@ public class changetexture : MonoBehaviour {
 						if (Input.GetTouch(i).phase == TouchPhase.Began)// initial swipe position.....
 						{
 							
-							pos1 = Input.GetTouch(i).position;
+							// Both points, as OnMouseDown sets them, so the mouse check reads no swipe.
+							pos1 = pos2 = Input.GetTouch(i).position;
 							print("change gear....");
 					
 						}
