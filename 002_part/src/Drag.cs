@@ -20,7 +20,7 @@ public class Drag : MonoBehaviour {
 
 	{
 		point = Camera.main.WorldToScreenPoint(gameObject.transform.position);
-		offsetval = gameObject.transform.position -Camera.main.WorldToScreenPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z));
+		offsetval = gameObject.transform.position -Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z));
 
 	}
 
@@ -30,7 +30,7 @@ public class Drag : MonoBehaviour {
 		// the camera while following the cursor.
 		Vector3 cursorpoint = new Vector3(Input.mousePosition.x,Input.mousePosition.y,point.z);
 		Vector3 cursorpointinworldcordinates = Camera.main.ScreenToWorldPoint(cursorpoint);
-		gameObject.transform.position = cursorpointinworldcordinates ;
+		gameObject.transform.position = cursorpointinworldcordinates + offsetval;
 
 	}
 

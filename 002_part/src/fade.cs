@@ -10,10 +10,9 @@ public class fade : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		anim ();
-		// Both tweens start in the same frame and target setAlpha together, so the result depends
-		// on how iTween handles overlapping ValueTo calls on one object.
+		// The fade-in starts once the 2.5 s fade-out is over, so the two never set alpha together.
 		FadeOut();
-		FadeIn();
+		Invoke("FadeIn", 2.5f);
 	}
 	
 	// Update is called once per frame

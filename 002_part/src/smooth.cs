@@ -123,7 +123,7 @@ void OnGUI()
         displaySeconds = Mathf.Abs(roundedRestSeconds % 60);
         displayMinutes = Mathf.Abs(roundedRestSeconds / 60);
         text = string.Format("{0:00}:{1:00}", displayMinutes, displaySeconds);
-        GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 20, 100, 50), text);
+        GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 20, 100, 50), text, Textstyle);
 
   
 }

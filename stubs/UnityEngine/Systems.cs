@@ -114,7 +114,7 @@ namespace UnityEngine
 		}
 
 		public static bool Button(Rect position, Texture image, GUIStyle style) { return Button(position, "", style); }
-		public static void Label(Rect position, string text) { }
+		public static void Label(Rect position, string text, GUIStyle style) { }
 		public static void DrawTexture(Rect position, Texture image) { }
 	}
 
