@@ -302,7 +302,7 @@ public class SelectCar : MonoBehaviour
                         iTween.MoveTo(this.Bikes, iTween.Hash(new object[]
                         {
                             "x",
-                            this.Bikes.transform.position.x + (float)this.increase,
+                            this.Bikes.transform.position.x + this.increase,
                             "time",
                             0.1
                         }));
@@ -326,7 +326,7 @@ public class SelectCar : MonoBehaviour
     {
         // The button is shown only while clickCount <= 3. Its rect is scaled to the screen: on
         // 1280x720 x≈1113, y≈389, and the side is 1280/15 = 85 (integer division).
-        if (clickCount <= 3 && GUI.Button(new Rect((float)Screen.width / 1.15f, (float)Screen.height / 1.85f, (float)(Screen.width / 15), (float)(Screen.width / 15)), string.Empty, this.next))
+        if (clickCount <= 3 && GUI.Button(new Rect(Screen.width / 1.15f, Screen.height / 1.85f, Screen.width / 15, Screen.width / 15), string.Empty, this.next))
         {
             clickCount++;
             if (clickCount >= 5)
@@ -343,7 +343,7 @@ public class SelectCar : MonoBehaviour
             }));
         }
         // The button is shown only after the row has moved off the first page.
-        if (clickCount > 0 && GUI.Button(new Rect((float)Screen.width / 9.2f, (float)Screen.height / 1.85f, (float)(Screen.width / 15), (float)(Screen.width / 15)), "\t", this.prev))
+        if (clickCount > 0 && GUI.Button(new Rect(Screen.width / 9.2f, Screen.height / 1.85f, Screen.width / 15, Screen.width / 15), "\t", this.prev))
         {
             if (this.increment <= -360f)
             {
@@ -368,7 +368,7 @@ public class SelectCar : MonoBehaviour
                 iTween.MoveTo(this.Bikes, iTween.Hash(new object[]
                 {
                     "x",
-                    this.Bikes.transform.position.x + (float)this.increase,
+                    this.Bikes.transform.position.x + this.increase,
                     "time",
                     0.5f
                 }));

@@ -46,74 +46,74 @@ public class Store:MonoBehaviour
 	
 		
 		storetitle=GameObject.Find("storetitle").guiTexture;
-		guiControl.buttoncalculations(((Component)storetitle).gameObject.guiTexture.pixelInset.width, ((Component)storetitle).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		storetitle.pixelInset=new Rect(0f, 0f, ((float)Screen.width)/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(storetitle.gameObject.guiTexture.pixelInset.width, storetitle.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		storetitle.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		
 		background=GameObject.Find("BG").guiTexture;
-		guiControl.buttoncalculations(((Component)background).gameObject.guiTexture.pixelInset.width, ((Component)background).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		background.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(background.gameObject.guiTexture.pixelInset.width, background.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		background.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		
 		home=GameObject.Find("home").guiTexture;
-		guiControl.buttoncalculations(((Component)home).gameObject.guiTexture.pixelInset.width, ((Component)home).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		home.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(home.gameObject.guiTexture.pixelInset.width, home.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		home.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		moregames=GameObject.Find("moregames").guiTexture;
-		guiControl.buttoncalculations(((Component)moregames).gameObject.guiTexture.pixelInset.width, ((Component)moregames).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		moregames.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(moregames.gameObject.guiTexture.pixelInset.width, moregames.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		moregames.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		trucks=GameObject.Find("trucks").guiTexture;
-		guiControl.buttoncalculations(((Component)trucks).gameObject.guiTexture.pixelInset.width, ((Component)trucks).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		trucks.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(trucks.gameObject.guiTexture.pixelInset.width, trucks.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		trucks.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		levels=GameObject.Find("levels").guiTexture;
-		guiControl.buttoncalculations(((Component)levels).gameObject.guiTexture.pixelInset.width, ((Component)levels).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		levels.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(levels.gameObject.guiTexture.pixelInset.width, levels.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		levels.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		noads=GameObject.Find("Noads").guiTexture;
-		guiControl.buttoncalculations(((Component)noads).gameObject.guiTexture.pixelInset.width, ((Component)noads).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		noads.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(noads.gameObject.guiTexture.pixelInset.width, noads.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		noads.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		lockTex1=GameObject.Find("lock1").guiTexture;
-		guiControl.buttoncalculations(((Component)lockTex1).gameObject.guiTexture.pixelInset.width, ((Component)lockTex1).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		lockTex1.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(lockTex1.gameObject.guiTexture.pixelInset.width, lockTex1.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		lockTex1.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		lockTex2=GameObject.Find("lock2").guiTexture;
-		guiControl.buttoncalculations(((Component)lockTex2).gameObject.guiTexture.pixelInset.width, ((Component)lockTex2).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		lockTex2.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(lockTex2.gameObject.guiTexture.pixelInset.width, lockTex2.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		lockTex2.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		
 		lockTex3=GameObject.Find("lock3").guiTexture;
-		guiControl.buttoncalculations(((Component)lockTex3).gameObject.guiTexture.pixelInset.width, ((Component)lockTex3).gameObject.guiTexture.pixelInset.height, 1280f, 480f);
-		lockTex3.pixelInset=new Rect(0f, 0f, (float)Screen.width/guiControl.ydashval, (float)Screen.width/guiControl.zval);
+		guiControl.buttoncalculations(lockTex3.gameObject.guiTexture.pixelInset.width, lockTex3.gameObject.guiTexture.pixelInset.height, 1280f, 480f);
+		lockTex3.pixelInset=new Rect(0f, 0f, Screen.width/guiControl.ydashval, Screen.width/guiControl.zval);
 		
 		checkLocks();
 		
-		iTween.FadeTo(((Component)background).gameObject, iTween.Hash("alpha", 1, "time", 0.5, "delay", 0, "easetype", "easeincubic"));
+		iTween.FadeTo(background.gameObject, iTween.Hash("alpha", 1, "time", 0.5, "delay", 0, "easetype", "easeincubic"));
 		
-		iTween.MoveTo(((Component)storetitle).gameObject, iTween.Hash("x", _titlePos.x, "y", _titlePos.y, "z", _titlePos.z, "time", 0.5, "delay", 0, "easetype", "easeOutQuint"));
+		iTween.MoveTo(storetitle.gameObject, iTween.Hash("x", _titlePos.x, "y", _titlePos.y, "z", _titlePos.z, "time", 0.5, "delay", 0, "easetype", "easeOutQuint"));
 		
 		
-		iTween.MoveTo(((Component)home).gameObject, iTween.Hash("x", _homepos.x, "y", _homepos.y, "z", _homepos.z, "time", 0.5, "delay", 1.5, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)moregames).gameObject, iTween.Hash("x", _MGpos.x, "y", _MGpos.y, "z", _MGpos.z, "time", 0.5, "delay", 1.5, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)trucks).gameObject, iTween.Hash("x", _truckspos.x, "y", _truckspos.y, "z", _truckspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)levels).gameObject, iTween.Hash("x", _levelspos.x, "y", _levelspos.y, "z", _levelspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)noads).gameObject, iTween.Hash("x", _noadspos.x, "y", _noadspos.y, "z", _noadspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
+		iTween.MoveTo(home.gameObject, iTween.Hash("x", _homepos.x, "y", _homepos.y, "z", _homepos.z, "time", 0.5, "delay", 1.5, "easetype", "easeOutQuint"));
+		iTween.MoveTo(moregames.gameObject, iTween.Hash("x", _MGpos.x, "y", _MGpos.y, "z", _MGpos.z, "time", 0.5, "delay", 1.5, "easetype", "easeOutQuint"));
+		iTween.MoveTo(trucks.gameObject, iTween.Hash("x", _truckspos.x, "y", _truckspos.y, "z", _truckspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
+		iTween.MoveTo(levels.gameObject, iTween.Hash("x", _levelspos.x, "y", _levelspos.y, "z", _levelspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
+		iTween.MoveTo(noads.gameObject, iTween.Hash("x", _noadspos.x, "y", _noadspos.y, "z", _noadspos.z, "time", 0.75, "delay", 0.5, "easetype", "easeOutQuint"));
 		
 
 
-		iTween.MoveTo(((Component)lockTex1).gameObject, iTween.Hash("x",_lock1pos.x,"y", _lock1pos.y, "z", _lock1pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)lockTex2).gameObject, iTween.Hash("x",_lock2pos.x,"y", _lock2pos.y, "z", _lock2pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
-		iTween.MoveTo(((Component)lockTex3).gameObject, iTween.Hash("x",_lock3pos.x, "y", _lock3pos.y, "z", _lock3pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
+		iTween.MoveTo(lockTex1.gameObject, iTween.Hash("x",_lock1pos.x,"y", _lock1pos.y, "z", _lock1pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
+		iTween.MoveTo(lockTex2.gameObject, iTween.Hash("x",_lock2pos.x,"y", _lock2pos.y, "z", _lock2pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
+		iTween.MoveTo(lockTex3.gameObject, iTween.Hash("x",_lock3pos.x, "y", _lock3pos.y, "z", _lock3pos.z, "time", 0.75, "delay", 1, "easetype", "easeOutQuint"));
 		
 		
 		Invoke("callingadd",1.2f);
