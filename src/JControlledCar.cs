@@ -152,8 +152,7 @@ public class JControlledCar : JCar {
             levelname = Application.loadedLevelName;
             // Scene names carry a five-character prefix before the level number, so "LEVEL3" gives
             // 3; replay builds the same form. A shorter or non-numeric name throws here.
-            string kstr = levelname.Substring(5);
-            currentlevel = int.Parse(kstr);
+            currentlevel = int.Parse(levelname.Substring(5));
             if (currentlevel == 1)
             {
                 Invoke("removehelp", 3f);
@@ -317,8 +316,7 @@ public class JControlledCar : JCar {
             {
 				 rigidbody.drag=1.5f;
 
-			    float	kkkx = move / 4;
-			    move -= kkkx;
+			    move -= move / 4;
 			
             }
 		

@@ -112,8 +112,7 @@ void OnGUI()
 
     // Time left is countDownSeconds minus time since ResetTimer; rounded up, 75.2 s shows as
     // 01:16.
-    float countDown = Time.time - startTime;
-        restSeconds = countDownSeconds - countDown;
+        restSeconds = countDownSeconds - (Time.time - startTime);
         if (restSeconds == 60f)
         {
             print("One Minute Left");
