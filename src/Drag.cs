@@ -34,14 +34,14 @@ public class Drag : MonoBehaviour {
 
 	}
 
-	void OnCollisionEnter(Collision col1)
+	void OnCollisionEnter(Collision col)
 	{
 		// ishit is one static flag for every Drag object; the latest hit on truck, base or
 		// platform decides it.
-		if (col1.gameObject.name == "truck" || col1.gameObject.name =="base") {
+		if (col.gameObject.name == "truck" || col.gameObject.name =="base") {
 			ishit = true;
 		}
-		if (col1.gameObject.name == "platform") {
+		if (col.gameObject.name == "platform") {
 			
 			ishit = false;
 		}

@@ -475,46 +475,46 @@ public class JControlledCar : JCar {
 		
 	}
 	
-	void OnTriggerEnter ( Collider cold)
+	void OnTriggerEnter ( Collider col)
 	{
-		if(cold.gameObject.name=="road_DeadPoint"){
+		if(col.gameObject.name=="road_DeadPoint"){
 			sendsndmsg();
 			LevelFail();
 			
 		}
 		
-        if (cold.gameObject.name == "stonehitter")
+        if (col.gameObject.name == "stonehitter")
         {
             	// Destroying the trigger makes each falling rock start only once.
-            	Destroy(cold.gameObject);
+            	Destroy(col.gameObject);
             fallingston.gameObject.SetActive(true);
             print("now truuuuu");
         }
-        if (cold.gameObject.name == "stonehitter1")
+        if (col.gameObject.name == "stonehitter1")
         {
-            Destroy(cold.gameObject);
+            Destroy(col.gameObject);
             fallingston1.gameObject.SetActive(true);
             print("now truuuuu");
         }
-        if (cold.gameObject.name == "stonehitter2")
+        if (col.gameObject.name == "stonehitter2")
         {
-            Destroy(cold.gameObject);
+            Destroy(col.gameObject);
             fallingston2.gameObject.SetActive(true);
             print("now truuuuu");
         }
 
-        if (cold.gameObject.name == "Cube1")
+        if (col.gameObject.name == "Cube1")
         {
             cube1Hit = true;
             print("tempCount" + tempCount);
         }
-		if (cold.gameObject.name == "Cube2")
+		if (col.gameObject.name == "Cube2")
         {
             cube2Hit = true;
             print("tempCount" + tempCount);
         }
 
-        if (cold.gameObject.name == "Cube3")
+        if (col.gameObject.name == "Cube3")
         {
             cube3Hit = true;
             print("tempCount" + tempCount);

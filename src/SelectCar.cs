@@ -273,7 +273,7 @@ public class SelectCar : MonoBehaviour
             // their exact names "nxt" and "prev".
             if (Physics.Raycast(this.ray, out this.hit, 7f))
             {
-                if (this.hit.transform.name == "nxt" && clickCount < 7)
+                if (this.hit.transform.name == "nxt" && clickCount < this.totalBikes)
                 {
                     clickCount++;
                     iTween.MoveTo(this.Bikes, iTween.Hash(new object[]
